@@ -32,10 +32,10 @@ namespace Zenmedex.LicznikNominalow.UserControls
             lblNazwaNominalu = new Label();
             numNominal = new NumericUpDown();
             lblWartosc = new Label();
-            ((ISupportInitialize)numNominal).BeginInit();
+            numNominal.BeginInit();
             SuspendLayout();
 
-            lblNazwaNominalu.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Regular, GraphicsUnit.Point, (byte)238);
+            lblNazwaNominalu.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Regular, GraphicsUnit.Point, 238);
             lblNazwaNominalu.Location = new Point(0, 4);
             lblNazwaNominalu.Name = "lblNazwaNominalu";
             lblNazwaNominalu.Size = new Size(70, 24);
@@ -43,7 +43,7 @@ namespace Zenmedex.LicznikNominalow.UserControls
             lblNazwaNominalu.Text = "label1";
             lblNazwaNominalu.TextAlign = ContentAlignment.MiddleRight;
 
-            numNominal.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Regular, GraphicsUnit.Point, (byte)238);
+            numNominal.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Regular, GraphicsUnit.Point, 238);
             numNominal.Location = new Point(76, 3);
             numNominal.Maximum = new decimal(new int[] { 999999, 0, 0, 0 });
             numNominal.Name = "numNominal";
@@ -52,7 +52,7 @@ namespace Zenmedex.LicznikNominalow.UserControls
             numNominal.TextAlign = HorizontalAlignment.Right;
             numNominal.ValueChanged += new EventHandler(numNominal_ValueChanged);
 
-            lblWartosc.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Regular, GraphicsUnit.Point, (byte)238);
+            lblWartosc.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Regular, GraphicsUnit.Point, 238);
             lblWartosc.Location = new Point(146, 5);
             lblWartosc.Name = "lblWartosc";
             lblWartosc.Size = new Size(103, 22);
@@ -65,7 +65,7 @@ namespace Zenmedex.LicznikNominalow.UserControls
             Controls.Add(lblNazwaNominalu);
             Name = "ucNominal";
             Size = new Size(252, 34);
-            ((ISupportInitialize)numNominal).EndInit();
+            numNominal.EndInit();
             ResumeLayout(false);
         }
         public string NazwaNominalu
