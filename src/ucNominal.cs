@@ -45,7 +45,7 @@ namespace Zenmedex.LicznikNominalow.UserControls
 
             numNominal.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Regular, GraphicsUnit.Point, 238);
             numNominal.Location = new Point(76, 3);
-            numNominal.Maximum = new decimal(new int[] { 999999, 0, 0, 0 });
+            numNominal.Maximum = 999999;
             numNominal.Name = "numNominal";
             numNominal.Size = new Size(64, 26);
             numNominal.TabIndex = 1;
